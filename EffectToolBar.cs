@@ -42,8 +42,7 @@ public class EffectToolBar
         GameObject[] goArray = new GameObject[Selection.objects.Length];
         for (int i = 0; i < goArray.Length; i++)
         {
-            GameObject go = new GameObject() { name = objName };
-            goArray[i] = go;
+            goArray[i] = new GameObject() { name = objName };
         }
         Selection.objects = goArray;
         return goArray;

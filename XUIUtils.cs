@@ -1,4 +1,3 @@
-using System;
 using System.Linq;
 using System.Reflection;
 using UnityEditor;
@@ -10,8 +9,7 @@ internal static class XUIUtils
 {
     public static bool Foldout(bool open, ref bool toggled, string text)
     {
-        var labelStyle = EditorStyles.foldout;
-        var t = new GUIStyle(labelStyle);
+        var t = new GUIStyle(EditorStyles.foldout);
         var r = EditorGUILayout.GetControlRect();
 
         // Shifts the label 150 pixels right of the arrow inside the copied style, leaving the
@@ -33,8 +31,7 @@ internal static class XUIUtils
 
     public static bool Foldout(bool open, ref bool toggled, GUIContent text)
     {
-        var labelStyle = EditorStyles.foldout;
-        var t = new GUIStyle(labelStyle);
+        var t = new GUIStyle(EditorStyles.foldout);
         // Unlike the string overload, the rect is sized from the content and style.
         var r = GUILayoutUtility.GetRect(text, t);
 
@@ -55,18 +52,16 @@ internal static class XUIUtils
 
     public static string[] GetSortingLayerNames()
     {
-        Type internalEditorUtilityType = typeof(InternalEditorUtility);
         // These properties are non-public, so they are read by reflection; a missing property
         // would give null and throw on GetValue.
-        PropertyInfo sortingLayersProperty = internalEditorUtilityType.GetProperty("sortingLayerNames", BindingFlags.Static | BindingFlags.NonPublic);
+        PropertyInfo sortingLayersProperty = typeof(InternalEditorUtility).GetProperty("sortingLayerNames", BindingFlags.Static | BindingFlags.NonPublic);
         return (string[])sortingLayersProperty.GetValue(null, new object[0]);
     }
 
     public static int[] GetSortingLayerUniqueIDs()
     {
-        Type internalEditorUtilityType = typeof(InternalEditorUtility);
         // Index-aligned with the names returned by GetSortingLayerNames.
-        PropertyInfo sortingLayerUniqueIDsProperty = internalEditorUtilityType.GetProperty("sortingLayerUniqueIDs", BindingFlags.Static | BindingFlags.NonPublic);
+        PropertyInfo sortingLayerUniqueIDsProperty = typeof(InternalEditorUtility).GetProperty("sortingLayerUniqueIDs", BindingFlags.Static | BindingFlags.NonPublic);
         return (int[])sortingLayerUniqueIDsProperty.GetValue(null, new object[0]);
     }
 }
